@@ -496,9 +496,10 @@ public virtual void DrawPause()
 	GUI.DrawTexture(new Rect(Screen.width * 0.2f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), restartButtonTexture);
 	if (GUI.Button(new Rect(Screen.width * 0.2f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), string.Empty, restartButtonStyle))
 	{
-		// Restart only stores restartlvl and hides the banner. No scene load happens in this
-		// handler.
+		// As completefailed.restart: the menu scene sees restartlvl 10 and loads GamePlay again.
+		Time.timeScale = 1;
 		PlayerPrefs.SetInt("restartlvl", 10);
+		Application.LoadLevel(2);
 		GameObject.Find("alladsCallings").gameObject.BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
 	}
 	GUI.DrawTexture(new Rect(Screen.width * 0.4f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), resumeButtonTexture);
@@ -516,6 +517,7 @@ public virtual void DrawPause()
 	GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), menuButtonTexture);
 	if (GUI.Button(new Rect(Screen.width * 0.6f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), string.Empty, menuButtonStyle))
 	{
+		Time.timeScale = 1;
 		Application.LoadLevel(0);
 	}
 }

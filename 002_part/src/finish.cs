@@ -39,6 +39,7 @@ public class finish : MonoBehaviour {
 		middleLine2 = false;
 		levelFailed = false;
 		levelComplete = false;
+		collectPoint = 0;
 		lapTimes = new int[]{60};
 		startTimer = false;}
 
