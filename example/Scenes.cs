@@ -1,6 +1,7 @@
 // The engine's part: the game's five scenes built in code, with the objects, scripts and buttons
 // that the scene files would hold. Placeholder art and clips are named after their fields.
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -109,7 +110,7 @@ public static class Scenes
 		menu.menu = panel;
 		menu.levels = Panel("levels", null, false);
 		lvlslct select = Add<lvlslct>(menu.levels);
-		select.LevelsToUnlock = new System.Collections.Generic.List<GameObject>();
+		select.LevelsToUnlock = new List<GameObject>();
 		for (int level = 1; level <= 15; level++)
 		{
 			int chosen = level;

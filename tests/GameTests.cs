@@ -252,9 +252,8 @@ public class GameTests
 	[Fact]
 	public void TimeOutFailsTheRaceAfterTheCountdownClip()
 	{
-		Start("GamePlay");
-		PlayerPrefs.SetInt("levelselect", 15);
-		string output = Do("frames 3150");
+		StartRace(15);
+		string output = Do("frames 2900");
 		Assert.Equal(0, Count(output, "Car: plays countdownAudio"));
 		output = Do("frames 300");
 		Assert.Equal(1, Count(output, "Car: plays countdownAudio"));

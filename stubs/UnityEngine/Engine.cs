@@ -23,9 +23,8 @@ namespace UnityEngine
 		static double clock;
 		static int frameCount, pendingScene = -1;
 		static bool building;
-		internal static bool quit;
 
-		public static bool Quitting { get { return quit; } }
+		public static bool Quitting { get; internal set; }
 
 		// A message is any method of that name, public or not; one that returns IEnumerator runs
 		// as a coroutine. A script's exception is printed and the frame goes on.
@@ -188,7 +187,7 @@ namespace UnityEngine
 			clock = 0;
 			frameCount = 0;
 			pendingScene = -1;
-			quit = false;
+			Quitting = false;
 			Time.timeScale = 1;
 			AudioListener.volume = 1;
 			AudioListener.pause = false;
@@ -244,7 +243,7 @@ namespace UnityEngine
 		{
 			Debug.Log("quit");
 			PlayerPrefs.Save();
-			Engine.quit = true;
+			Engine.Quitting = true;
 		}
 	}
 

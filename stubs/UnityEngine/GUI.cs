@@ -112,7 +112,7 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public float magnitude { get { return Mathf.Sqrt(x * x + y * y + z * z); } }
+		public float magnitude { get { return (float)System.Math.Sqrt(x * x + y * y + z * z); } }
 
 		public static Vector3 operator +(Vector3 a, Vector3 b)
 		{
@@ -135,11 +135,6 @@ namespace UnityEngine
 		public static float Abs(float f)
 		{
 			return System.Math.Abs(f);
-		}
-
-		public static float Sqrt(float f)
-		{
-			return (float)System.Math.Sqrt(f);
 		}
 	}
 }
