@@ -125,6 +125,18 @@ public class GameTests
 	}
 
 	[Fact]
+	public void MusicAndAdsAreKeptAcrossSceneLoads()
+	{
+		Start("splash", "frames 1");
+		GameObject music = GameObject.Find("Bgsound"), ads = GameObject.Find("AdsManager");
+		Do("frames 200");
+		Assert.Equal("scene menunew", Scene());
+		Assert.Same(music, GameObject.Find("Bgsound"));
+		Assert.Same(ads, GameObject.Find("AdsManager"));
+		Assert.Equal(1, Count(Do("show"), "Bgsound"));
+	}
+
+	[Fact]
 	public void SoundTogglesAreSavedAndAppliedInTheRace()
 	{
 		string output = Start("menunew", "frames 1", "press soundon");
