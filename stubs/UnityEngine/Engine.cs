@@ -120,13 +120,7 @@ namespace UnityEngine
 					Send(script, "Start");
 				}
 			}
-			foreach (MonoBehaviour script in Scripts())
-			{
-				if (script.started && script.running)
-				{
-					Send(script, "Update");
-				}
-			}
+			SendToStarted("Update");
 			foreach (Routine routine in routines.ToArray())
 			{
 				if (routine.owner.destroyed || !routine.owner.gameObject.activeInHierarchy)
@@ -139,16 +133,21 @@ namespace UnityEngine
 				}
 			}
 			GUI.BeginPass();
+			SendToStarted("OnGUI");
+			if (pendingScene >= 0)
+			{
+				Load(pendingScene);
+			}
+		}
+
+		static void SendToStarted(string message)
+		{
 			foreach (MonoBehaviour script in Scripts())
 			{
 				if (script.started && script.running)
 				{
-					Send(script, "OnGUI");
+					Send(script, message);
 				}
-			}
-			if (pendingScene >= 0)
-			{
-				Load(pendingScene);
 			}
 		}
 
