@@ -126,7 +126,7 @@ public static class Scenes
 	static void GamePlay()
 	{
 		GameObject car = Make("Car");
-		car.transform.position = new Vector3(1327, 0, 2143);
+		car.transform.position = new Vector3(1327, 0, 1611);
 		car.AddComponent<Rigidbody>();
 		AudioSource carAudio = car.AddComponent<AudioSource>();
 		GameGUI gui = Add<GameGUI>(car);
@@ -175,7 +175,7 @@ public static class Scenes
 	{
 		GameObject opponent = Make(tag);
 		opponent.tag = tag;
-		opponent.transform.position = new Vector3(1327 + x, 0, 2143);
+		opponent.transform.position = new Vector3(1327 + x, 0, 1611);
 		opponent.AddComponent<PatrolBehavior>();
 		opponent.AddComponent<T>();
 		return opponent;

@@ -179,6 +179,11 @@ public class GameTests
 
 		Start("menunew", "press play", "press backbtn");
 		Assert.Equal("scene loading", Scene());
+
+		Start("menunew");
+		PlayerPrefs.SetInt("levels", 15);
+		Assert.DoesNotContain("exception", Do("press play", "frames 1"));
+		Assert.True(Interactable("level15"));
 	}
 
 	[Fact]
@@ -236,6 +241,8 @@ public class GameTests
 		}
 		Assert.False(Active("timer"));
 		string pointer = Drawn("bluepointerTexture");
+		string shown = Do("show");
+		Assert.True(shown.IndexOf("drew texture mapTexture") < shown.IndexOf("drew texture bluepointerTexture"));
 		Do("frames 60");
 		Assert.Equal("01:19", GameObject.Find("timer").GetComponent<Text>().text);
 		Assert.Null(Drawn("goTexture"));

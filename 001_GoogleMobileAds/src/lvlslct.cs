@@ -14,9 +14,9 @@ public class lvlslct : MonoBehaviour
 
 		unlockedLevels = PlayerPrefs.GetInt("levels", 0);
 
-		// Enables buttons 0 through "levels" inclusive, so the list needs at least levels+1
-		// entries; with nothing saved only the first is enabled.
-		for (int i = 0; i <= unlockedLevels; i++)
+		// Enables buttons 0 through "levels" inclusive, as far as the list goes; with nothing saved
+		// only the first is enabled.
+		for (int i = 0; i <= unlockedLevels && i < LevelsToUnlock.Count; i++)
 		{
 			LevelsToUnlock[i].GetComponent<Button>().interactable = true;
 }
@@ -47,7 +47,7 @@ public class lvlslct : MonoBehaviour
 		// Repeated every frame, so a raised "levels" shows without reloading.
 		unlockedLevels = PlayerPrefs.GetInt("levels", 0);
 
-		for (int i = 0; i <= unlockedLevels; i++)
+		for (int i = 0; i <= unlockedLevels && i < LevelsToUnlock.Count; i++)
 		{
 			LevelsToUnlock[i].GetComponent<Button>().interactable = true;
 		}

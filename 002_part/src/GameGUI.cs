@@ -549,6 +549,8 @@ public virtual void pausedpanel()
 
 public virtual void DrawMap()
 {
+	// The map keeps a fixed size of 133 by 133 pixels on every screen size.
+	GUI.DrawTexture(new Rect(Screen.width * 0.01f, Screen.height * 0.7f - 167, 133, 133), mapIndex);
 	foreach (GameObject go in gos)
 	{
 		// World to map: (x - 1061) / 4 pixels from the map's left edge, minus half a pointer width
@@ -569,8 +571,6 @@ public virtual void DrawMap()
 			GUI.DrawTexture(new Rect(pointerX, pointerY, Screen.width * 0.01f, Screen.width * 0.01f), blackpointerTexture);
 		}
 	}
-	// The map keeps a fixed size of 133 by 133 pixels on every screen size.
-	GUI.DrawTexture(new Rect(Screen.width * 0.01f, Screen.height * 0.7f - 167, 133, 133), mapIndex);
 	// Drawn after the map texture, so the player's pointer sits above it.
 	pointerX = (Screen.width * 0.01f) + ((transform.position.x - 1061) / 4) - (Screen.width * 0.005f);
 	pointerY = (Screen.height * 0.7f) - 167 - ((transform.position.z - 1877) / 4) - (Screen.width * 0.005f);
