@@ -91,7 +91,7 @@ public class alladscallingsz : MonoBehaviour
 	IEnumerator loadinghide()
 	{
 
-		for (int bixzi = 0; bixzi <= 100; bixzi++)
+		for (int i = 0; i <= 100; i++)
 		{
 			yield return new WaitForSeconds(0f);
 		}
@@ -104,7 +104,7 @@ public class alladscallingsz : MonoBehaviour
 
 	IEnumerator Menuadmobadds()
 	{
-		for (int zi = 0; zi <= 4; zi++)
+		for (int i = 0; i <= 4; i++)
 		{
 			yield return new WaitForSeconds(0f);
 		}

@@ -79,7 +79,7 @@ public class lvlslct : MonoBehaviour
 	{
 
 		// Waits about 121 frames so the loading panel shows before GamePlay loads.
-		for (int iii = 0; iii <= 120; iii++)
+		for (int i = 0; i <= 120; i++)
 		{
 			yield return new WaitForSeconds(0f);
 		}
