@@ -410,8 +410,8 @@ public virtual void OnGUI()
 			if (adshow)
 			{
 				// A GameObject named alladsCallings must exist, or Find returns null here.
-				GameObject.Find("alladsCallings").gameObject.BroadcastMessage("winadscall", SendMessageOptions.DontRequireReceiver);
-				GameObject.Find("alladsCallings").gameObject.BroadcastMessage("banneradds", SendMessageOptions.DontRequireReceiver);
+				GameObject.Find("alladsCallings").BroadcastMessage("winadscall", SendMessageOptions.DontRequireReceiver);
+				GameObject.Find("alladsCallings").BroadcastMessage("banneradds", SendMessageOptions.DontRequireReceiver);
 				adshow = false;
 			}
 		}
@@ -422,8 +422,8 @@ public virtual void OnGUI()
 				DrawLevelFailed();
 				if (adshow)
 				{
-					GameObject.Find("alladsCallings").gameObject.BroadcastMessage("failadcall", SendMessageOptions.DontRequireReceiver);
-					GameObject.Find("alladsCallings").gameObject.BroadcastMessage("banneradds", SendMessageOptions.DontRequireReceiver);
+					GameObject.Find("alladsCallings").BroadcastMessage("failadcall", SendMessageOptions.DontRequireReceiver);
+					GameObject.Find("alladsCallings").BroadcastMessage("banneradds", SendMessageOptions.DontRequireReceiver);
 					adshow = false;
 				}
 				Time.timeScale = 0;
@@ -446,15 +446,15 @@ public virtual void result()
 	// old number. distance needs at least three slots.
 	foreach (GameObject go in gos)
 	{
-		if (go.gameObject.tag == "blue")
+		if (go.tag == "blue")
 		{
 			dist = finish.seconds;
 		}
-		if (go.gameObject.tag == "green")
+		if (go.tag == "green")
 		{
 			dist1 = finish.seconds;
 		}
-		if (go.gameObject.tag == "black")
+		if (go.tag == "black")
 		{
 			dist2 = finish.seconds;
 		}
@@ -500,7 +500,7 @@ public virtual void DrawPause()
 		Time.timeScale = 1;
 		PlayerPrefs.SetInt("restartlvl", 10);
 		Application.LoadLevel(2);
-		GameObject.Find("alladsCallings").gameObject.BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
+		GameObject.Find("alladsCallings").BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
 	}
 	GUI.DrawTexture(new Rect(Screen.width * 0.4f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), resumeButtonTexture);
 	if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), string.Empty, resumeButtonStyle))
@@ -512,7 +512,7 @@ public virtual void DrawPause()
 		{
 			AudioListener.pause = false;
 		}
-		GameObject.Find("alladsCallings").gameObject.BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
+		GameObject.Find("alladsCallings").BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
 	}
 	GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), menuButtonTexture);
 	if (GUI.Button(new Rect(Screen.width * 0.6f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.width * 0.2f), string.Empty, menuButtonStyle))
@@ -534,17 +534,17 @@ public virtual void DrawLevelComplete()
 
 public virtual void completedpanel()
 {
-	GameObject.Find("FinalUi").gameObject.BroadcastMessage("completedpnl", SendMessageOptions.DontRequireReceiver);
+	GameObject.Find("FinalUi").BroadcastMessage("completedpnl", SendMessageOptions.DontRequireReceiver);
 }
 
 public virtual void Failedpanel()
 {
-	GameObject.Find("FinalUi").gameObject.BroadcastMessage("failedpnl", SendMessageOptions.DontRequireReceiver);
+	GameObject.Find("FinalUi").BroadcastMessage("failedpnl", SendMessageOptions.DontRequireReceiver);
 }
 
 public virtual void pausedpanel()
 {
-	GameObject.Find("FinalUi").gameObject.BroadcastMessage("pausedpnl", SendMessageOptions.DontRequireReceiver);
+	GameObject.Find("FinalUi").BroadcastMessage("pausedpnl", SendMessageOptions.DontRequireReceiver);
 }
 
 public virtual void DrawMap()
@@ -558,15 +558,15 @@ public virtual void DrawMap()
 		// downward.
 		pointerX = (Screen.width * 0.01f) + ((go.transform.position.x - 1061) / 4) - (Screen.width * 0.005f);
 		pointerY = (Screen.height * 0.7f) - 167 - ((go.transform.position.z - 1877) / 4) - (Screen.width * 0.005f);
-		if (go.gameObject.tag == "blue")
+		if (go.tag == "blue")
 		{
 			GUI.DrawTexture(new Rect(pointerX, pointerY, Screen.width * 0.01f, Screen.width * 0.01f), bluepointerTexture);
 		}
-		if (go.gameObject.tag == "green")
+		if (go.tag == "green")
 		{
 			GUI.DrawTexture(new Rect(pointerX, pointerY, Screen.width * 0.01f, Screen.width * 0.01f), greenpointerTexture);
 		}
-		if (go.gameObject.tag == "black")
+		if (go.tag == "black")
 		{
 			GUI.DrawTexture(new Rect(pointerX, pointerY, Screen.width * 0.01f, Screen.width * 0.01f), blackpointerTexture);
 		}

@@ -61,8 +61,8 @@ public class completefailed : MonoBehaviour
 		pausedp.SetActive(true);
 		// An object named alladsCallings must exist, since Find returns null otherwise;
 		// DontRequireReceiver only covers a missing method.
-		GameObject.Find("alladsCallings").gameObject.BroadcastMessage("winadscall", SendMessageOptions.DontRequireReceiver);
-		GameObject.Find("alladsCallings").gameObject.BroadcastMessage("banneradds", SendMessageOptions.DontRequireReceiver);
+		GameObject.Find("alladsCallings").BroadcastMessage("winadscall", SendMessageOptions.DontRequireReceiver);
+		GameObject.Find("alladsCallings").BroadcastMessage("banneradds", SendMessageOptions.DontRequireReceiver);
 
 
 
@@ -152,7 +152,7 @@ public class completefailed : MonoBehaviour
 			PlayerPrefs.SetFloat("timeNote", 55f);
 		}
 
-		GameObject.Find("alladsCallings").gameObject.BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
+		GameObject.Find("alladsCallings").BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
 
 
 
@@ -167,7 +167,7 @@ public class completefailed : MonoBehaviour
 		failedp.SetActive(false);
 		pausedp.SetActive(false);
 		Time.timeScale = 1;
-		GameObject.Find("alladsCallings").gameObject.BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
+		GameObject.Find("alladsCallings").BroadcastMessage("hidebannerads", SendMessageOptions.DontRequireReceiver);
 
 	}
 	public void menu()

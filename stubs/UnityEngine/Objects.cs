@@ -70,7 +70,6 @@ namespace UnityEngine
 			all.Add(this);
 		}
 
-		public GameObject gameObject { get { return this; } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public bool active { get { return activeSelf; } set { SetActive(value); } }
 
