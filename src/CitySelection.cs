@@ -54,8 +54,8 @@ public class CitySelection : UnityEngine.MonoBehaviour
         // The background is drawn first so every later texture appears on top of it.
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), this.backGroundTexture);
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width * 0.15f, UnityEngine.Screen.height * 0.13f), this.backTexture);
-        // 0 * 0.15f is just 0, so this button covers exactly the back texture drawn above it.
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect(0 * 0.15f, 0 * 0.13f, UnityEngine.Screen.width * 0.15f, UnityEngine.Screen.height * 0.13f), string.Empty, this.emptyStyle))
+        // This button covers exactly the back texture drawn above it.
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width * 0.15f, UnityEngine.Screen.height * 0.13f), string.Empty, this.emptyStyle))
         {
             this.showLoading = true;
             UnityEngine.Application.LoadLevelAsync(1);

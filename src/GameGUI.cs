@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using System.Collections;
 [System.Serializable]
@@ -325,7 +324,6 @@ public virtual void OnGUI()
 		{
 			if (!finish.levelComplete)
 			{
-				var levelinfo = String.Format("{0:00}:{1:00}", seconds, fraction);
 				GUI.DrawTexture(new Rect(Screen.width * 0.02f, Screen.height * 0.09f, Screen.width * 0.1f, Screen.width * 0.1f), cameraTexture);
 				if (GUI.Button(new Rect(0, Screen.height * 0.15f, Screen.width * 0.12f, Screen.width * 0.1f), string.Empty, speedStyle))
 				{
@@ -471,18 +469,15 @@ public virtual void result()
 /// </summary>
 public virtual void bubble_sort(float[] distance)
 {
-	var temp = default(float);
-	var i = default(int);
-	var j = default(int);
-	for (i = 0; i < 2; i++)
+	for (var i = 0; i < 2; i++)
 	{
-		for (j = 0; j < 3 - i - 1; j++)
+		for (var j = 0; j < 3 - i - 1; j++)
 		{
 			if (distance[j] <= distance[j + 1])
 			{
 				continue;
 			}
-			temp = distance[j];
+			var temp = distance[j];
 			distance[j] = distance[j + 1];
 			distance[j + 1] = temp;
 		}

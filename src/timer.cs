@@ -53,7 +53,7 @@ public class timer : MonoBehaviour {
 		// For example, 75.4 seconds gives minutes 1 and seconds 15, shown as 01:15.
 		int minutes = Mathf.FloorToInt(timerZ / 60F);
 		int seconds = Mathf.FloorToInt(timerZ - minutes * 60);
-		timeText.text = string.Empty + string.Format("{00:00}:{01:00}", minutes, seconds);
+		timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
 	
 		// The text is set before the subtraction, so the first frame shows the full starting time.
 		timerZ -= Time.deltaTime;
