@@ -93,7 +93,6 @@ public virtual void Start()
 	kmStyle.fontSize = (int)(Screen.width * 0.025f);
 	countingStatus = false;
 	startTimer = false;
-	startTimer = false;
 	timerTime = 80;
 	oneI = 0;
 	secondI = 0;
@@ -105,7 +104,6 @@ public virtual void Start()
 	lapTimes[0] = 60;
 	lapTimes[1] = 55;
 	lapTimes[2] = 60;
-	Time.timeScale = 1;
 	// Three tracks are hidden first, then only the saved one is shown. currentTrack also indexes
 	// mapTexture, so both arrays need that index.
 	tracksArray[0].active = false;
@@ -224,12 +222,6 @@ public virtual void OnGUI()
 	if (!pauseStatus)
 	{
 		DrawMap();
-		if (!finish.levelFailed)
-		{
-			if (!finish.levelComplete)
-			{
-			}
-		}
 		if (!countingStatus)
 		{
 			if (!pauseStatus)

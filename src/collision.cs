@@ -3,7 +3,6 @@ using UnityEngine;
 [Serializable]
 public class collision : MonoBehaviour {
 	public AudioClip woodHit;
-	public collision() {}
 	public virtual void Start() {
 
 	}

@@ -27,9 +27,6 @@ public class finish : MonoBehaviour {
 	private float initialTime;
 	private int[] lapTimes;
 	public AudioSource myAudioSource;
-	public finish() {}
-	static finish() {
-	}
 	/// <summary>
 	/// Static flags outlive a scene reload, so they are cleared each time the level starts.
 	/// </summary>

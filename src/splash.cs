@@ -7,7 +7,6 @@ public class splash : MonoBehaviour {
 	public Texture splashTexture;
 	public Texture loadingTexture;
 	public GUISkin guiSkin;
-	public splash() {}
 	public virtual void Start() {
 
 	}
