@@ -5,45 +5,45 @@ using UnityEngine;
 /// </summary>
 public class speedcontrolGreen : MonoBehaviour {
 
-	private float xspeed;
+	private float speed;
 
 	// Use this for initialization
 	void Start () {
 
 		// An unset levelselect reads as 0, matches no branch, and leaves the speed at 0.
 		if(PlayerPrefs.GetInt("levelselect") == 1){
-			xspeed = 15f;}
+			speed = 15f;}
 		if(PlayerPrefs.GetInt("levelselect") == 2){
-			xspeed = 18f;}
+			speed = 18f;}
 		if(PlayerPrefs.GetInt("levelselect") == 3){
-			xspeed = 20f;}
+			speed = 20f;}
 		if(PlayerPrefs.GetInt("levelselect") == 4){
-			xspeed = 24f;}
+			speed = 24f;}
 		if(PlayerPrefs.GetInt("levelselect") == 5){
-			xspeed = 27f;}
+			speed = 27f;}
 		if(PlayerPrefs.GetInt("levelselect") == 6){
-			xspeed = 29f;}
+			speed = 29f;}
 		if(PlayerPrefs.GetInt("levelselect") == 7){
-			xspeed = 33f;}
+			speed = 33f;}
 		if(PlayerPrefs.GetInt("levelselect") == 8){
-			xspeed = 34f;}
+			speed = 34f;}
 		if(PlayerPrefs.GetInt("levelselect") == 9){
-			xspeed = 31f;}
+			speed = 31f;}
 		if(PlayerPrefs.GetInt("levelselect") == 10){
-			xspeed = 32f;}
+			speed = 32f;}
 		if(PlayerPrefs.GetInt("levelselect") == 11){
-			xspeed = 31f;}
+			speed = 31f;}
 		if(PlayerPrefs.GetInt("levelselect") == 12){
-			xspeed = 36f;}
+			speed = 36f;}
 		if(PlayerPrefs.GetInt("levelselect") == 13){
-			xspeed = 31f;}
+			speed = 31f;}
 		if(PlayerPrefs.GetInt("levelselect") == 14){
-			xspeed = 37f;}
+			speed = 37f;}
 		if(PlayerPrefs.GetInt("levelselect") == 15){
-			xspeed = 36f;}
+			speed = 36f;}
 
 		// Needs PatrolBehavior on the same object.
-		gameObject.GetComponent<PatrolBehavior>().patrolWalkSpeed = xspeed;
+		gameObject.GetComponent<PatrolBehavior>().patrolWalkSpeed = speed;
 	}
 	
 	// Update is called once per frame
